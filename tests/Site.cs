@@ -18,9 +18,9 @@ namespace Tests
 
 		public string Page { get; private set; }
 
-		public string Get(string path)
+		public string Get(string path, bool found = true)
 		{
-			return Read(client.GetAsync(path).Result);
+			return Read(client.GetAsync(path).Result, found);
 		}
 
 		/// <summary>Posts the current page back with its hidden fields and the given values.</summary>
@@ -34,11 +34,19 @@ namespace Tests
 			return Read(client.PostAsync(Url, new FormUrlEncodedContent(form)).Result);
 		}
 
-		private string Read(HttpResponseMessage response)
+		/// <summary>Logs in as a sample user through login.aspx.</summary>
+		public void LogIn(string name, string password)
+		{
+			Get("login.aspx");
+			Post("txtUserName", name, "txtPassword", password, "btnLogin", "登  录");
+			Assert.EndsWith("/index.aspx", Url.AbsolutePath);
+		}
+
+		private string Read(HttpResponseMessage response, bool found = true)
 		{
 			Url = response.RequestMessage.RequestUri;
 			Page = response.Content.ReadAsStringAsync().Result;
-			Assert.True(response.IsSuccessStatusCode, Page);
+			Assert.True(response.IsSuccessStatusCode || !found, Page);
 			return Page;
 		}
 
