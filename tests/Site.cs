@@ -5,13 +5,27 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
 
+// The tests share the site's database, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
 	/// <summary>A visitor of the running site (start.sh): keeps its cookies and posts pages back.</summary>
 	public class Site
 	{
 		public static readonly string Root = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("PORT") ?? "8080") + "/";
-		private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Root) };
+		private readonly CookieContainer cookies = new CookieContainer();
+		private readonly HttpClient client;
+
+		public Site()
+		{
+			client = new HttpClient(new HttpClientHandler { CookieContainer = cookies }) { BaseAddress = new Uri(Root) };
+		}
+
+		public string Cookie(string name)
+		{
+			return cookies.GetCookies(new Uri(Root))[name]?.Value;
+		}
 
 		/// <summary>The address the last request ended at, after redirects.</summary>
 		public Uri Url { get; private set; }
