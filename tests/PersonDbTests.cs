@@ -33,9 +33,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ABadStatementThrowsSqlException()
+		public void ABadStatementThrowsSqlExceptionAndGivesItsConnectionBack()
 		{
+			// App.config allows one pooled connection: one still held makes the next call time out
 			Assert.Throws<SqlException>(() => db.ExeSql("UPDATE NoSuchTable SET x=1"));
+			Assert.Throws<SqlException>(() => db.LookUp("SELECT x FROM NoSuchTable", "x"));
+			Assert.Throws<SqlException>(() => db.GetDs("SELECT x FROM NoSuchTable"));
+			Assert.Equal("计算机", db.LookUp("SELECT CName FROM Class WHERE CID=1", "CName"));
 		}
 	}
 }

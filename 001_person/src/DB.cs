@@ -29,9 +29,12 @@ namespace person
             //創建SqlCommand對像
             SqlCommand cmd=new SqlCommand(str1,conn);
             //ExecuteNonQuery可用於不返回結果集的查詢，這個函數主要用於執行更新、插入或者刪除
+            try{
               cmd.ExecuteNonQuery();
+            }finally{
               cmd.Connection.Close();
             conn.Close();
+            }
         }
 		
 		//取值用
@@ -44,8 +47,11 @@ namespace person
 			}
 			SqlDataAdapter myCommand=new SqlDataAdapter(strSql,conn);
 			DataSet myDataSet=new DataSet();
-			myCommand.Fill(myDataSet);
-			conn.Close();
+			try{
+				myCommand.Fill(myDataSet);
+			}finally{
+				conn.Close();
+			}
 			if(myDataSet.Tables[0].Rows.Count==0)
 			{
 				return "";
@@ -69,8 +75,11 @@ namespace person
             //創建SqlDataAdapter，用於填充DataSet
             SqlDataAdapter myCommand=new SqlDataAdapter(sSql,conn);
             DataSet myDataSet=new DataSet();
-            myCommand.Fill(myDataSet);
-            conn.Close();
+            try{
+                myCommand.Fill(myDataSet);
+            }finally{
+                conn.Close();
+            }
             return myDataSet;
         }
         #endregion
