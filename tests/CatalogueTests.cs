@@ -37,6 +37,7 @@ namespace Tests
 			site.Get("productsList.aspx");
 			Assert.Equal(new[] { "Java编程思想", "SQL Server数据库", "ASP.NET网站开发", "C#程序设计" }, Site.Books(site.Post("ddlClass", "4", "txtSelect", "", "btnSelect", "")));
 			Assert.Equal(new[] { "网络安全基础", "计算机网络" }, Site.Books(site.Post("ddlClass", "5", "txtSelect", "网络", "btnSelect", "")));
+			Assert.Equal(new[] { "网络安全基础", "计算机网络" }, Site.Books(site.Get("select.aspx?key=" + System.Uri.EscapeDataString("网络") + "&cid=5")));
 		}
 
 		[Fact]

@@ -40,13 +40,6 @@ namespace sMyCode
 			return dt.Rows.Count == 0 ? "" : dt.Rows[0]["CPath"].ToString();
 		}
 
-		//取 SQL 从 WHERE 起的部分，供查询页的地址使用
-		public static string StrFilter(string sql)
-		{
-			int where = sql.IndexOf("WHERE", StringComparison.OrdinalIgnoreCase);
-			return HttpUtility.UrlEncode(where < 0 ? "" : sql.Substring(where));
-		}
-
 		public static DataTable GetDataTable(string fields, string table, string where)
 		{
 			return Fill(new SqlCommand("SELECT " + fields + " FROM " + table + (where == "" ? "" : " WHERE " + where)));

@@ -1,6 +1,7 @@
 namespace sMyCode
 {
 	using System;
+	using System.Data.SqlClient;
 	using System.Web;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
@@ -25,10 +26,17 @@ namespace sMyCode
 			{
 				MyCode.CDataBind("SELECT CID,CName FROM Class",ddlClass,"CID","CName");
 				MyCode.CDataBind("SELECT distinct CID,CName FROM Class where CFather=0",CRepeater);
-				ViewState["ShowSql"] = "SELECT PID,PName,PAuthor,PPublisher,PFPrice="+
+				SqlCommand myCommand = new SqlCommand("SELECT PID,PName,PAuthor,PPublisher,PFPrice="+
 					"PYourfullprice+PPostage,PNPrice=(PYourfullprice*PDiscount)+PPostage "+
-					"FROM ProductWithPic  "+Request.QueryString["ShowSql"];
-				SqlPager1.DataSource = ViewState["ShowSql"].ToString();
+					"FROM ProductWithPic WHERE PName like @PName");
+				myCommand.Parameters.AddWithValue("@PName", "%" + Request.QueryString["key"] + "%");
+				string cid = Request.QueryString["cid"];
+				if(cid!=null && cid!="0")
+				{
+					myCommand.CommandText += " and CID in (select CID from Class where CPath=@CPath)";
+					myCommand.Parameters.AddWithValue("@CPath", MyCode.CGetFather(cid));
+				}
+				SqlPager1.DataSource = myCommand;
 				SqlPager1.KeyName ="PID";
 				SqlPager1.OrderBy ="PID desc";
 				SqlPager1.ShowFields ="*";
@@ -60,20 +68,7 @@ namespace sMyCode
 
 		protected void btnSelect_Click(object sender, System.EventArgs e)
 		{
-			string mySQL;
-			string cid;
-			if(ddlClass.SelectedValue!="0")
-			{
-				cid = ddlClass.SelectedValue;
-				mySQL = "SELECT * FROM ProductWithPic WHERE PName like '%" + txtSelect.Text.Replace("'", "''") +  "%'" +
-					"and CID in (select CID from Class where CPath='"+MyCode.CGetFather(cid)+"')";
-			}
-			else 
-			{
-				mySQL = "SELECT * FROM ProductWithPic WHERE PName like '%" + txtSelect.Text.Replace("'", "''") +  "%'" ;
-			}
-			
-			Response.Redirect("select.aspx?showSql=" + MyCode.StrFilter(mySQL));
+			Response.Redirect("select.aspx?key=" + HttpUtility.UrlEncode(txtSelect.Text) + "&cid=" + ddlClass.SelectedValue);
 
 
 		}

@@ -102,8 +102,14 @@ namespace sMyCode
 				myCommand.Parameters.AddWithValue("@MTime", DateTime.Now);
 				myConnection.Open();
 				myCommand.Connection = myConnection;
-				myCommand.ExecuteNonQuery();
-				myConnection.Close();
+				try
+				{
+					myCommand.ExecuteNonQuery();
+				}
+				finally
+				{
+					myConnection.Close();
+				}
 				Response.Write("<script language='javascript'>alert('留言成功!');window.location='memberCenter.aspx';</script>");
 			}
 		}

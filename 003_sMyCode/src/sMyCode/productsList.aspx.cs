@@ -65,10 +65,7 @@ namespace sMyCode
 
 		protected void btnSelect_Click(object sender, System.EventArgs e)
 		{
-			string mySQL = "SELECT * FROM ProductWithPic WHERE PName like '%" + txtSelect.Text.Replace("'", "''") + "%'";
-			if(ddlClass.SelectedValue!="0")
-				mySQL += "and CID in (select CID from Class where CPath='"+MyCode.CGetFather(ddlClass.SelectedValue)+"')";
-			Response.Redirect("select.aspx?showSql=" + MyCode.StrFilter(mySQL));
+			Response.Redirect("select.aspx?key=" + HttpUtility.UrlEncode(txtSelect.Text) + "&cid=" + ddlClass.SelectedValue);
 		}
 	}
 }

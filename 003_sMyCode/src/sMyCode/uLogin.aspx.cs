@@ -31,6 +31,10 @@ namespace sMyCode
             {
                 Response.Write(string.Format("error:{0}", ex.Message));
             }
+            finally
+            {
+                cnStr.Close();
+            }
         }
     }
 }
