@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-	/// <summary>Account edit, basket, buying and ordering (002_ASP), through the running site.</summary>
+	/// <summary>Account edit, basket, buying and ordering (App_Web_yueknwf6), through the running site.</summary>
 	public class AccountTests
 	{
 		private readonly Site site = new Site();
