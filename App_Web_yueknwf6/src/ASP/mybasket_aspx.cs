@@ -46,9 +46,9 @@ namespace ASP
                 __fileDependencies = GetWrappedFileDependencies(basePaths);
                 __initialized = true;
             }
-            // ScriptTimeout is in seconds, so 0x1c9c380 is 30,000,000 seconds. In practice a
+            // ScriptTimeout is in seconds, so 30000000 is about 347 days. In practice a
             // request on this page is never cut off by the script timeout.
-            this.Server.ScriptTimeout = 0x1c9c380;
+            this.Server.ScriptTimeout = 30000000;
         }
 
         private pageheader_ascx __BuildControlPageHeader1()
@@ -69,9 +69,8 @@ namespace ASP
         private void __BuildControl__control5(TableItemStyle __ctrl)
         {
             // The same RGB blue (15, 131, 236) is used for every column header in the grid.
-            __ctrl.ForeColor = Color.FromArgb(15, 0x83, 0xec);
-            Unit unit = new Unit((double) 50.0, UnitType.Pixel);
-            __ctrl.Width = unit;
+            __ctrl.ForeColor = Color.FromArgb(15, 131, 236);
+            __ctrl.Width = new Unit(50.0, UnitType.Pixel);
         }
 
         /// <summary>
@@ -89,9 +88,8 @@ namespace ASP
 
         private void __BuildControl__control7(TableItemStyle __ctrl)
         {
-            __ctrl.ForeColor = Color.FromArgb(15, 0x83, 0xec);
-            Unit unit = new Unit((double) 150.0, UnitType.Pixel);
-            __ctrl.Width = unit;
+            __ctrl.ForeColor = Color.FromArgb(15, 131, 236);
+            __ctrl.Width = new Unit(150.0, UnitType.Pixel);
         }
 
         private void __BuildControl__control8(TableItemStyle __ctrl)
@@ -111,9 +109,8 @@ namespace ASP
 
         private void __BuildControl__control10(TableItemStyle __ctrl)
         {
-            __ctrl.ForeColor = Color.FromArgb(15, 0x83, 0xec);
-            Unit unit = new Unit((double) 170.0, UnitType.Pixel);
-            __ctrl.Width = unit;
+            __ctrl.ForeColor = Color.FromArgb(15, 131, 236);
+            __ctrl.Width = new Unit(170.0, UnitType.Pixel);
         }
 
         private void __BuildControl__control11(TableItemStyle __ctrl)
@@ -171,9 +168,8 @@ namespace ASP
 
         private void __BuildControl__control17(TableItemStyle __ctrl)
         {
-            __ctrl.ForeColor = Color.FromArgb(15, 0x83, 0xec);
-            Unit unit = new Unit((double) 70.0, UnitType.Pixel);
-            __ctrl.Width = unit;
+            __ctrl.ForeColor = Color.FromArgb(15, 131, 236);
+            __ctrl.Width = new Unit(70.0, UnitType.Pixel);
         }
 
         private void __BuildControl__control18(TableItemStyle __ctrl)
@@ -218,9 +214,8 @@ namespace ASP
 
         private void __BuildControl__control22(TableItemStyle __ctrl)
         {
-            __ctrl.ForeColor = Color.FromArgb(15, 0x83, 0xec);
-            Unit unit = new Unit((double) 70.0, UnitType.Pixel);
-            __ctrl.Width = unit;
+            __ctrl.ForeColor = Color.FromArgb(15, 131, 236);
+            __ctrl.Width = new Unit(70.0, UnitType.Pixel);
         }
 
         private void __BuildControl__control23(TableItemStyle __ctrl)
@@ -243,20 +238,13 @@ namespace ASP
         /// </summary>
         private void __BuildControl__control3(DataGridColumnCollection __ctrl)
         {
-            BoundColumn column = this.__BuildControl__control4();
-            __ctrl.Add(column);
-            BoundColumn column2 = this.__BuildControl__control6();
-            __ctrl.Add(column2);
-            BoundColumn column3 = this.__BuildControl__control9();
-            __ctrl.Add(column3);
-            BoundColumn column4 = this.__BuildControl__control12();
-            __ctrl.Add(column4);
-            BoundColumn column5 = this.__BuildControl__control13();
-            __ctrl.Add(column5);
-            TemplateColumn column6 = this.__BuildControl__control14();
-            __ctrl.Add(column6);
-            TemplateColumn column7 = this.__BuildControl__control19();
-            __ctrl.Add(column7);
+            __ctrl.Add(this.__BuildControl__control4());
+            __ctrl.Add(this.__BuildControl__control6());
+            __ctrl.Add(this.__BuildControl__control9());
+            __ctrl.Add(this.__BuildControl__control12());
+            __ctrl.Add(this.__BuildControl__control13());
+            __ctrl.Add(this.__BuildControl__control14());
+            __ctrl.Add(this.__BuildControl__control19());
         }
 
         private DataGrid __BuildControlFavDataGrid()
@@ -268,8 +256,7 @@ namespace ASP
             // Columns are declared explicitly, so a field in the data source shows only if a
             // column above names it.
             grid.AutoGenerateColumns = false;
-            Unit unit = new Unit((double) 92.0, UnitType.Percentage);
-            grid.Width = unit;
+            grid.Width = new Unit(92.0, UnitType.Percentage);
             grid.CellPadding = 4;
             grid.CellSpacing = 1;
             grid.CssClass = "grid fixed";
@@ -292,8 +279,7 @@ namespace ASP
             pager.PagingMode = PagingMode.AutoPage;
             pager.PagerStyle = PagerStyle.PagingButton;
             pager.CacheDuration = 0;
-            Unit unit = new Unit((double) 691.0, UnitType.Pixel);
-            pager.Width = unit;
+            pager.Width = new Unit(691.0, UnitType.Pixel);
             return pager;
         }
 
@@ -304,7 +290,7 @@ namespace ASP
             label.ApplyStyleSheetSkin(this.Page);
             label.ID = "lblTotalPric";
             label.Font.Bold = true;
-            label.ForeColor = Color.FromArgb(0xff, 0, 0x33);
+            label.ForeColor = Color.FromArgb(255, 0, 51);
             return label;
         }
 
@@ -360,8 +346,7 @@ namespace ASP
             box.ID = "txtPhone";
             // Phone input is capped at 15 characters in the browser.
             box.MaxLength = 15;
-            Unit unit = new Unit((double) 192.0, UnitType.Pixel);
-            box.Width = unit;
+            box.Width = new Unit(192.0, UnitType.Pixel);
             return box;
         }
 
@@ -380,8 +365,7 @@ namespace ASP
             this.txtCheck = box = new TextBox();
             box.ApplyStyleSheetSkin(this.Page);
             box.ID = "txtCheck";
-            Unit unit = new Unit((double) 50.0, UnitType.Pixel);
-            box.Width = unit;
+            box.Width = new Unit(50.0, UnitType.Pixel);
             return box;
         }
 
@@ -403,14 +387,12 @@ namespace ASP
             this.btnOK = button = new Button();
             button.ApplyStyleSheetSkin(this.Page);
             button.ID = "btnOK";
-            Unit unit = new Unit((double) 20.0, UnitType.Pixel);
-            button.Height = unit;
+            button.Height = new Unit(20.0, UnitType.Pixel);
             button.Attributes.Add("Style", "color: #0000ff");
             // Four non-breaking spaces keep the gap between the two characters of the label,
             // because ordinary spaces would be collapsed in the rendered button text.
             button.Text = "提\u00A0\u00A0\u00A0\u00A0交";
-            unit = new Unit((double) 120.0, UnitType.Pixel);
-            button.Width = unit;
+            button.Width = new Unit(120.0, UnitType.Pixel);
             // Only btnOK and btnClear have click handlers attached on this page. Both handlers
             // come from the base class.
             button.Click += new EventHandler(this.btnOK_Click);
@@ -446,56 +428,41 @@ namespace ASP
             // The static HTML is interleaved with the controls, and Controls.Add order is render
             // order. Moving an Add moves that control in the output.
             form.Controls.Add(new LiteralControl("\r\n\t            <table cellpadding=\"2\" cellspacing=\"2\" class=\"ZWenbg2\" width=\"760\">\r\n                <tr>\r\n                    <td align=\"center\" style=\"width: 756px\">\r\n                        <!-- 正文开始{ -->\r\n                "));
-            pageheader_ascx child = this.__BuildControlPageHeader1();
-            form.Controls.Add(child);
+            form.Controls.Add(this.__BuildControlPageHeader1());
             // Each resource literal is an (offset, length) slice of the page's string resource.
-            // The slices run back to back: 0 + 0x2e9 = 0x2e9, 0x2e9 + 0x3f7 = 0x6e0, 0x6e0 + 370 =
-            // 0x852, and so on. Editing one length without shifting the later offsets would split
+            // The slices run back to back: 0 + 745 = 745, 745 + 1015 = 1760, 1760 + 370 =
+            // 2130, and so on. Editing one length without shifting the later offsets would split
             // the markup in the wrong places.
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0, 0x2e9, false));
-            DataGrid grid = this.__BuildControlFavDataGrid();
-            form.Controls.Add(grid);
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(0, 745, false));
+            form.Controls.Add(this.__BuildControlFavDataGrid());
             form.Controls.Add(new LiteralControl("\r\n\t\t\t"));
-            SqlPager pager = this.__BuildControlSqlPager1();
-            form.Controls.Add(pager);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0x2e9, 0x3f7, false));
-            Label label = this.__BuildControllblTotalPric();
-            form.Controls.Add(label);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0x6e0, 370, false));
-            TextBox box = this.__BuildControltxtName();
-            form.Controls.Add(box);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0x852, 0x29f, false));
-            TextBox box2 = this.__BuildControlTextBox1();
-            form.Controls.Add(box2);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0xaf1, 0x1ba, false));
-            TextBox box3 = this.__BuildControltxtEmail();
-            form.Controls.Add(box3);
+            form.Controls.Add(this.__BuildControlSqlPager1());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(745, 1015, false));
+            form.Controls.Add(this.__BuildControllblTotalPric());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(1760, 370, false));
+            form.Controls.Add(this.__BuildControltxtName());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(2130, 671, false));
+            form.Controls.Add(this.__BuildControlTextBox1());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(2801, 442, false));
+            form.Controls.Add(this.__BuildControltxtEmail());
             form.Controls.Add(new LiteralControl("\r\n                                        <font color=\"#cc0033\">*</font>\r\n                                    </td>\r\n                                    <td style=\"width: 355px\">\r\n                                        "));
-            RegularExpressionValidator validator = this.__BuildControlREVEmail();
-            form.Controls.Add(validator);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0xcab, 0x192, false));
-            TextBox box4 = this.__BuildControltxtPhone();
-            form.Controls.Add(box4);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0xe3d, 0x20d, false));
-            DropDownList list = this.__BuildControldplBm();
-            form.Controls.Add(list);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0x104a, 0x1a9, false));
-            TextBox box5 = this.__BuildControltxtCheck();
-            form.Controls.Add(box5);
+            form.Controls.Add(this.__BuildControlREVEmail());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(3243, 402, false));
+            form.Controls.Add(this.__BuildControltxtPhone());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(3645, 525, false));
+            form.Controls.Add(this.__BuildControldplBm());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(4170, 425, false));
+            form.Controls.Add(this.__BuildControltxtCheck());
             // This slice is the only one passed true for the third argument, unlike the others
             // around it.
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0x11f3, 0x102, true));
-            LinkButton button = this.__BuildControlnewCode();
-            form.Controls.Add(button);
-            form.Controls.Add(this.CreateResourceBasedLiteralControl(0x12f5, 0x29b, false));
-            Button button2 = this.__BuildControlbtnOK();
-            form.Controls.Add(button2);
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(4595, 258, true));
+            form.Controls.Add(this.__BuildControlnewCode());
+            form.Controls.Add(this.CreateResourceBasedLiteralControl(4853, 667, false));
+            form.Controls.Add(this.__BuildControlbtnOK());
             form.Controls.Add(new LiteralControl("\r\n                                        &nbsp; &nbsp; &nbsp;\r\n                                        "));
-            Button button3 = this.__BuildControlbtnClear();
-            form.Controls.Add(button3);
+            form.Controls.Add(this.__BuildControlbtnClear());
             form.Controls.Add(new LiteralControl("\r\n                                    </td>\r\n                                    <td style=\"width: 355px\">\r\n                                    </td>\r\n                                </tr>\r\n                            </table>\r\n            "));
-            pagefooter_ascx ascx2 = this.__BuildControlPageFooter1();
-            form.Controls.Add(ascx2);
+            form.Controls.Add(this.__BuildControlPageFooter1());
             form.Controls.Add(new LiteralControl("\r\n                        <br />\r\n                        <!-- }正文结束 -->\r\n                    </td>\r\n                </tr>\r\n            </table>\r\n            &nbsp;&nbsp;&nbsp;\r\n\t\t"));
             return form;
         }
@@ -508,11 +475,10 @@ namespace ASP
         {
             __ctrl.ResponseEncoding = "utf-8";
             this.InitializeCulture();
-            // The opening slice at 0x1590 comes after every slice used inside the form, yet it is
+            // The opening slice at 5520 comes after every slice used inside the form, yet it is
             // rendered first, ahead of the form.
-            __ctrl.Controls.Add(this.CreateResourceBasedLiteralControl(0x1590, 0x1f0, false));
-            HtmlForm child = this.__BuildControlForm1();
-            __ctrl.Controls.Add(child);
+            __ctrl.Controls.Add(this.CreateResourceBasedLiteralControl(5520, 496, false));
+            __ctrl.Controls.Add(this.__BuildControlForm1());
             __ctrl.Controls.Add(new LiteralControl("\r\n\t</body>\r\n</HTML>\r\n"));
         }
 
