@@ -362,8 +362,8 @@ namespace ASP {
             // "{0:f}" writes a fixed-point number with the culture's default decimals, usually
             // two, so 35 becomes "35.00". With no provider, String.Format uses CurrentCulture. A
             // DBNull price gives an empty string.
-            @__ctrl.SetDataBoundString(4, string.Concat(string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PFPrice")), ""));
-            @__ctrl.SetDataBoundString(5, string.Concat(string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PNPrice")), ""));
+            @__ctrl.SetDataBoundString(4, string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PFPrice")));
+            @__ctrl.SetDataBoundString(5, string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PNPrice")));
         }
         
         
@@ -447,8 +447,8 @@ namespace ASP {
             @__ctrl.SetDataBoundString(2, System.Convert.ToString(System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PID"), System.Globalization.CultureInfo.CurrentCulture));
             @__ctrl.SetDataBoundString(3, System.Convert.ToString(System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PName"), System.Globalization.CultureInfo.CurrentCulture));
             // Same price formatting as control11, so both grids show prices alike.
-            @__ctrl.SetDataBoundString(4, string.Concat(string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PFPrice")), ""));
-            @__ctrl.SetDataBoundString(5, string.Concat(string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PNPrice")), ""));
+            @__ctrl.SetDataBoundString(4, string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PFPrice")));
+            @__ctrl.SetDataBoundString(5, string.Format("{0:f}", System.Web.UI.DataBinder.Eval(BindingContainer.DataItem, "PNPrice")));
         }
         
         

@@ -50,10 +50,9 @@ namespace ASP {
             pageheader_ascx @__ctrl;
             @__ctrl = new pageheader_ascx();
             this.PageHeader1 = @__ctrl;
-            global::System.Web.UI.UserControl @__parser = ((global::System.Web.UI.UserControl)(@__ctrl));
             // The user control must be initialized against this page before it is added to the
             // tree, so that its own markup builds under the page.
-            @__parser.InitializeAsUserControl(this.Page);
+            @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "PageHeader1";
             return @__ctrl;
         }
@@ -168,12 +167,9 @@ namespace ASP {
             // must render whole table rows. Removing either template leaves the markup unbalanced.
             // A Repeater still renders its header and footer when bound to no rows, which gives an
             // empty table.
-            System.Web.UI.ITemplate headerTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control2));
-            @__ctrl.HeaderTemplate = headerTemplate;
-            System.Web.UI.ITemplate itemTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control3));
-            @__ctrl.ItemTemplate = itemTemplate;
-            System.Web.UI.ITemplate footerTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control5));
-            @__ctrl.FooterTemplate = footerTemplate;
+            @__ctrl.HeaderTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control2));
+            @__ctrl.ItemTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control3));
+            @__ctrl.FooterTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control5));
             @__ctrl.ID = "CRepeater";
             return @__ctrl;
         }
@@ -237,12 +233,9 @@ namespace ASP {
             global::System.Web.UI.WebControls.Repeater @__ctrl;
             @__ctrl = new global::System.Web.UI.WebControls.Repeater();
             this.HotRepeater = @__ctrl;
-            System.Web.UI.ITemplate headerTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control6));
-            @__ctrl.HeaderTemplate = headerTemplate;
-            System.Web.UI.ITemplate itemTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control7));
-            @__ctrl.ItemTemplate = itemTemplate;
-            System.Web.UI.ITemplate footerTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control9));
-            @__ctrl.FooterTemplate = footerTemplate;
+            @__ctrl.HeaderTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control6));
+            @__ctrl.ItemTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control7));
+            @__ctrl.FooterTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control9));
             @__ctrl.ID = "HotRepeater";
             return @__ctrl;
         }
@@ -322,8 +315,8 @@ namespace ASP {
             // The "{0:f}" format uses the current culture's default decimal digits, so a price of
             // 25 shows as "25.00" in a two-digit culture. A DBNull price formats to an empty
             // string, leaving only the currency sign.
-            @__ctrl.SetDataBoundString(4, System.Convert.ToString(string.Format("{0:f}", System.Web.UI.DataBinder.Eval(Container.DataItem, "PFPrice")), global::System.Globalization.CultureInfo.CurrentCulture));
-            @__ctrl.SetDataBoundString(5, System.Convert.ToString(string.Format("{0:f}", System.Web.UI.DataBinder.Eval(Container.DataItem, "PNPrice")), global::System.Globalization.CultureInfo.CurrentCulture));
+            @__ctrl.SetDataBoundString(4, string.Format("{0:f}", System.Web.UI.DataBinder.Eval(Container.DataItem, "PFPrice")));
+            @__ctrl.SetDataBoundString(5, string.Format("{0:f}", System.Web.UI.DataBinder.Eval(Container.DataItem, "PNPrice")));
             @__ctrl.SetDataBoundString(6, System.Convert.ToString(System.Web.UI.DataBinder.Eval(Container.DataItem, "PID"), global::System.Globalization.CultureInfo.CurrentCulture));
             @__ctrl.SetDataBoundString(7, System.Convert.ToString(System.Web.UI.DataBinder.Eval(Container.DataItem, "PID"), global::System.Globalization.CultureInfo.CurrentCulture));
         }
@@ -344,8 +337,7 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.WebControls.DataList();
             this.PDataList = @__ctrl;
             @__ctrl.ApplyStyleSheetSkin(this);
-            System.Web.UI.ITemplate itemTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control10));
-            @__ctrl.ItemTemplate = itemTemplate;
+            @__ctrl.ItemTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new global::System.Web.UI.BuildTemplateMethod(this.@__BuildControl__control10));
             @__ctrl.ID = "PDataList";
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(100D, global::System.Web.UI.WebControls.UnitType.Percentage);
             @__ctrl.RepeatDirection = global::System.Web.UI.WebControls.RepeatDirection.Horizontal;
@@ -365,7 +357,7 @@ namespace ASP {
             global::DevCenter.SqlPager @__ctrl;
             @__ctrl = new global::DevCenter.SqlPager();
             this.SqlPager1 = @__ctrl;
-            ((global::System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "SqlPager1";
             @__ctrl.PagingMode = global::DevCenter.PagingMode.Cached;
             @__ctrl.PagerStyle = global::DevCenter.PagerStyle.NextPrev;
@@ -431,8 +423,7 @@ namespace ASP {
             pagefooter_ascx @__ctrl;
             @__ctrl = new pagefooter_ascx();
             this.PageFooter1 = @__ctrl;
-            global::System.Web.UI.UserControl @__parser = ((global::System.Web.UI.UserControl)(@__ctrl));
-            @__parser.InitializeAsUserControl(this.Page);
+            @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "PageFooter1";
             return @__ctrl;
         }
