@@ -45,10 +45,10 @@ namespace person
 			if(conn.State == System.Data.ConnectionState.Closed){
 				conn.Open();
 			}
-			SqlDataAdapter myCommand=new SqlDataAdapter(strSql,conn);
+			SqlDataAdapter myAdapter=new SqlDataAdapter(strSql,conn);
 			DataSet myDataSet=new DataSet();
 			try{
-				myCommand.Fill(myDataSet);
+				myAdapter.Fill(myDataSet);
 			}finally{
 				conn.Close();
 			}
@@ -73,10 +73,10 @@ namespace person
             }
 
             //創建SqlDataAdapter，用於填充DataSet
-            SqlDataAdapter myCommand=new SqlDataAdapter(sSql,conn);
+            SqlDataAdapter myAdapter=new SqlDataAdapter(sSql,conn);
             DataSet myDataSet=new DataSet();
             try{
-                myCommand.Fill(myDataSet);
+                myAdapter.Fill(myDataSet);
             }finally{
                 conn.Close();
             }

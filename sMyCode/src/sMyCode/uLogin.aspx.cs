@@ -18,12 +18,12 @@ namespace sMyCode
         protected void Button1_Click(object sender, EventArgs e)
         {
             string str = "Update myShele.sys_users set isnewtag=1 where username=@username;";
-            MySql.Data.MySqlClient.MySqlConnection cnStr = new MySql.Data.MySqlClient.MySqlConnection(Conn.connString);
+            MySqlConnection myConnection = new MySqlConnection(Conn.connString);
             try
             {
-                cnStr.Open();
-                MySqlHelper.ExecuteNonQuery(cnStr, str, new MySqlParameter("@username", tname.Text.Trim()));
-                cnStr.Close();
+                myConnection.Open();
+                MySqlHelper.ExecuteNonQuery(myConnection, str, new MySqlParameter("@username", tname.Text.Trim()));
+                myConnection.Close();
                 Response.Write(string.Format("success:{0}", "更新成功！"));
                 return;
             }
@@ -33,7 +33,7 @@ namespace sMyCode
             }
             finally
             {
-                cnStr.Close();
+                myConnection.Close();
             }
         }
     }
