@@ -24,7 +24,7 @@ namespace sMyCode
 				g.Clear(Color.White);
 				//干扰线
 				for (int i = 0; i < 5; i++)
-					g.DrawLine(Pens.Silver, random.Next(60), random.Next(22), random.Next(60), random.Next(22));
+					g.DrawLine(Pens.Silver, random.Next(image.Width), random.Next(image.Height), random.Next(image.Width), random.Next(image.Height));
 				g.DrawString(code, font, Brushes.Blue, 4, 2);
 				image.Save(ms, ImageFormat.Png);
 				Response.ClearContent();
