@@ -1,10 +1,8 @@
 namespace sMyCode
 {
-	using System;
 	using System.Configuration;
 	using System.Data;
 	using System.Data.SqlClient;
-	using System.Web;
 	using System.Web.UI.WebControls;
 
 	/// <summary>
